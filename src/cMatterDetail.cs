@@ -24,10 +24,11 @@ namespace WL {
                     }
 
                     /// <summary>
-                    /// This constructor skips AlloueInstance, and clWDL is not stored.
+                    /// This constructor skips AlloueInstance and binds to the instance of clWDL.
                     /// </summary>
                     protected internal cMatterDetail(CClasseWDL clWDL) :
                             base() {
+                            m_clClasseWDL = clWDL;
                     }
 
                     ///<summary>
