@@ -20,11 +20,12 @@ namespace WL {
                     }
 
                     /// <summary>
-                    /// Unlike the public constructor, this one skips AlloueInstance, and clWDL is
-                    /// not stored.
+                    /// Unlike the public constructor, this one skips AlloueInstance and binds to
+                    /// the instance of clWDL.
                     /// </summary>
                     protected internal MatSearch(CClasseWDL clWDL) :
                             base() {
+                            m_clClasseWDL = clWDL;
                     }
 
                     ///<summary>

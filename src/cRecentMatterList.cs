@@ -20,10 +20,11 @@ namespace WL {
                     }
 
                     /// <summary>
-                    /// This constructor skips AlloueInstance, and clWDL is not stored.
+                    /// This constructor skips AlloueInstance and binds to the instance of clWDL.
                     /// </summary>
                     protected internal cRecentMatterList(CClasseWDL clWDL) :
                             base() {
+                            m_clClasseWDL = clWDL;
                     }
 
                     ///<summary>

@@ -1,4 +1,5 @@
 namespace WL {
+        using System;
         using System.Reflection;
         using Xunit;
 
@@ -14,6 +15,15 @@ namespace WL {
                                 ref arrFields[4], ref arrFields[5], ref arrFields[6], ref arrFields[7], ref arrFields[8],
                                 ref arrFields[9], ref arrFields[10], ref arrFields[11], ref arrFields[12], ref arrFields[13],
                                 ref arrFields[14], ref arrFields[15], ref arrFields[16]);
+                }
+
+                ///<summary>
+                ///Wraps the WL instance of oWrapper again through the protected constructor, as the runtime does
+                ///</summary>
+                private static T Rewrap<T>(T oWrapper) {
+                        const BindingFlags nBinding = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+                        object oHandle = typeof(T).GetField("m_clClasseWDL", nBinding).GetValue(oWrapper);
+                        return (T) Activator.CreateInstance(typeof(T), nBinding, null, new[] { oHandle }, null);
                 }
 
                 [Fact]
@@ -37,6 +47,7 @@ namespace WL {
                         Assert.Equal(1, clList.ResultCount());
                         Assert.True(clList.Get(10, ""));
                         Assert.Equal(5, clList.ResultCount());
+                        Assert.Equal(5, Rewrap(clList).ResultCount());
                         Assert.False(clList.Get(10, "no such matter"));
                         Assert.Equal(0, clList.ResultCount());
                 }
@@ -95,7 +106,7 @@ namespace WL {
                                 new[] { sMatterCode, sDescription, sClientCode, sClient, sSubject });
                         sMatterCode = "";
                         sClientCode = "VEN004";
-                        clSearch.DoMatterSearch(ref bCancelled, ref sMatterCode, ref sDescription, ref sClientCode, ref sClient, ref sSubject);
+                        Rewrap(clSearch).DoMatterSearch(ref bCancelled, ref sMatterCode, ref sDescription, ref sClientCode, ref sClient, ref sSubject);
                         Assert.Equal("VEN004/0001", sMatterCode);
                         sMatterCode = "ZZZ999";
                         clSearch.DoMatterSearch(ref bCancelled, ref sMatterCode, ref sDescription, ref sClientCode, ref sClient, ref sSubject);
