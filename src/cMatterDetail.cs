@@ -6,13 +6,13 @@ namespace WL {
         ///<summary>
         ///Classe Modèle : MatterDetail
         ///</summary>
+        /// <remarks>
+        /// Each property reads or writes the WL member named by its string, which
+        /// equals the property name in every case. Nothing is cached on this side, so
+        /// every get is its own call and re-reads the member.
+        /// </remarks>
         [ComVisible(false)]
             public class cMatterDetail : WDClasse{
-                    /// <summary>
-                    /// Each property reads or writes the WL member named by its string, which
-                    /// equals the property name in every case. Nothing is cached on this side, so
-                    /// every get is its own call and re-reads the member.
-                    /// </summary>
                     protected internal CClasseWDL m_clClasseWDL = new CClasseWDL();
                     protected internal static int m_nIdentifier;
 

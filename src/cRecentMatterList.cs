@@ -3,12 +3,12 @@ namespace WL {
         using System.Windows.Forms;
         using System.Runtime.InteropServices;
 
+        /// <summary>
+        /// Wraps the WL list class. Get takes nMax and sSearch. ResultCount, ResultItem
+        /// and every Item* accessor are each a separate call on the same instance.
+        /// </summary>
         [ComVisible(false)]
             public class cRecentMatterList : WDClasse{
-                    /// <summary>
-                    /// Wraps the WL list class. Get takes nMax and sSearch. ResultCount, ResultItem
-                    /// and every Item* accessor are each a separate call on the same instance.
-                    /// </summary>
                     protected internal CClasseWDL m_clClasseWDL = new CClasseWDL();
                     protected internal static int m_nIdentifier;
 
